@@ -1,0 +1,38 @@
+using Crestron.SimplSharp;
+using Sennheiser;
+using System;
+
+namespace SennheiserEWDX.Connection
+{
+    public partial class ProcessFeedback
+    {
+        private EWDX Ewdx { get; set; }
+
+        public void ProcessDeviceSiteKey(dynamic jObj) {
+            if (Ewdx.Debug)
+                CrestronConsole.PrintLine("ProcessDeviceSiteKey jObj: {0}\n", jObj);
+
+            try {
+                if (jObj["/api/device/site"]["deviceName"] != null)
+                {
+                    Ewdx.DeviceName = jObj["/api/device/site"]["deviceName"].ToString();
+                }
+
+                if (jObj["/api/device/site"]["location"] != null)
+                {
+                    Ewdx.DeviceLocation = jObj["/api/device/site"]["location"].ToString();
+                }
+
+                if (jObj["/api/device/site"]["position"] != null)
+                {
+                    Ewdx.DevicePosition = jObj["/api/device/site"]["position"].ToString();
+                }
+
+                Ewdx.TriggerDeviceSiteUpdate();
+            }
+            catch (Exception e) {
+                CrestronConsole.PrintLine("ProcessDeviceSiteKey e.message: {0}\n", e.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Crestron.SimplSharp;
+
+namespace SennheiserEWDX.Connection
+{
+    public partial class ProcessFeedback
+    {
+    }
+}
