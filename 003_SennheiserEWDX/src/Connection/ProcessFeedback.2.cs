@@ -1,13 +1,12 @@
 extern alias Full;
 using Full::Newtonsoft.Json.Linq;
-using SennheiserEWDX.UI;
 using System;
 using Crestron.SimplSharp;
 using System.Net.WebSockets;
 
 namespace SennheiserEWDX.Connection
 {
-    public class ProcessFeedback
+    public partial class ProcessFeedback
     {
         public void ProcessRx3TransmitterInfoKey(dynamic jObj)
         {

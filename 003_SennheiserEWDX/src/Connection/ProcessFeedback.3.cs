@@ -1,6 +1,5 @@
 using System;
 using Crestron.SimplSharp;
-using SennheiserEWDX.Sockets;
 
 namespace SennheiserEWDX.Connection
 {

@@ -3,7 +3,7 @@ using Crestron.SimplSharp;                          	// For Basic SIMPL# Classes
 
 namespace SennheiserEWDX.Connection
 {
-    public class ProcessFeedback
+    public partial class ProcessFeedback
     {
 
         public void ProcessRx2TransmitterInfoKey(dynamic jObj)

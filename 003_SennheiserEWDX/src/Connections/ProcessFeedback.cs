@@ -3,9 +3,8 @@ using Crestron.SimplSharp;
 
 namespace SennheiserEWDX.Connection
 {
-    public class ProcessFeedback
+    public partial class ProcessFeedback
     {
-        EWDX Ewdx { get; set; }
 
         public void ProcessRx2BatteryInfoKey(dynamic jObj)
         {

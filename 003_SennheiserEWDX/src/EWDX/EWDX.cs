@@ -10,7 +10,7 @@ namespace SennheiserEWDX
 {
     public class EWDX
     {
-        private SennSse SennSse { get; set; }
+        private VelretixSse SennSse { get; set; }
         private Connection.ProcessFeedback ProcessFeedback { get; set; }
 
         #region FIELD MAPPING EVENTS
@@ -459,7 +459,7 @@ namespace SennheiserEWDX
 
         public void Initialize(string baseUri, string password)
         {
-            SennSse = new SennSse(baseUri, password);
+            SennSse = new VelretixSse(baseUri, password);
 
             // DEVICE EVENTS
             SennSse.ConnectionEvent += ConnectionEventUpdate;

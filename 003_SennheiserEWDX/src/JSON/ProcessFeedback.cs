@@ -1,7 +1,6 @@
 using System;
 using Crestron.SimplSharp;
 using SolroRen;
-using SennheiserEWDX.API;
 
 namespace SennheiserEWDX.Connection
 {

@@ -6,7 +6,6 @@ namespace SennheiserEWDX.Connection
 {
     public partial class ProcessFeedback
     {
-        private EWDX Ewdx { get; set; }
         public void ProcessRx1RfSignalQualityKey(dynamic jObj)
         {
             if (Ewdx.Debug)

@@ -1,8 +1,5 @@
 using System;
 using Crestron.SimplSharp;
-using SennheiserEWDX.Devices;
-using SennheiserEWDX.Endpoints;
-using SennheiserEWDX.Endpoints.Interfaces;
 
 namespace SennheiserEWDX.Connection
 {

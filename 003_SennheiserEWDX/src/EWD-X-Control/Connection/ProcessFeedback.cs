@@ -8,8 +8,6 @@ namespace SennheiserEWDX.Connection
     /// </summary>
     public partial class ProcessFeedback
     {
-        private bool[] _micMute;   
-        private EWDX Ewdx { get; set; }
 
         /// <summary>
         /// Sets the matching feedback variables defined in jObj.

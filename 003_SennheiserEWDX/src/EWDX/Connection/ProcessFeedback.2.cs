@@ -9,8 +9,6 @@ namespace SennheiserEWDX.Connection
     using global::System.Threading;
     using global::System;
     using global::System.Linq;
-    using global::SennheiserEWDX.Struct;
-    using global::SennheiserEWDX.Enum;
     using Newtonsoft.Json.Linq;
     using Crestron.SimplSharp;
     using Crestron.SimplSharp.Net.Http;

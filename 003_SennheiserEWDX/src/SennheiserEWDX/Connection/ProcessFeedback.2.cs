@@ -1,12 +1,10 @@
 using Crestron.SimplSharp;
-using Sennheiser;
 using System;
 
 namespace SennheiserEWDX.Connection
 {
     public partial class ProcessFeedback
     {
-        private EWDX Ewdx { get; set; }
 
         public void ProcessDeviceSiteKey(dynamic jObj) {
             if (Ewdx.Debug)
@@ -32,6 +30,23 @@ namespace SennheiserEWDX.Connection
             }
             catch (Exception e) {
                 CrestronConsole.PrintLine("ProcessDeviceSiteKey e.message: {0}\n", e.Message);
+            }
+        }
+
+        public void ProcessFirmwareUpdateStateKey(dynamic jObj) {
+            if (Ewdx.Debug)
+                CrestronConsole.PrintLine("ProcessFirmwareUpdateStateKey jObj: {0}\n", jObj);
+
+            try {
+                if (jObj["/api/firmware/update/state"]["deviceVersion"] != null)
+                {
+                    Ewdx.DeviceFirmware = jObj["/api/firmware/update/state"]["deviceVersion"].ToString();
+                }
+
+                Ewdx.TriggerDeviceFirmwareUpdate();
+            }
+            catch (Exception e) {
+                CrestronConsole.PrintLine("ProcessFirmwareUpdateStateKey e.message: {0}\n", e.Message);
             }
         }
     }

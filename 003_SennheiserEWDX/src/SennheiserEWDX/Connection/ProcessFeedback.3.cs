@@ -5,7 +5,6 @@ namespace SennheiserEWDX.Connection
 {
     public partial class ProcessFeedback
     {
-        private EWDX Ewdx { get; set; }
 
         public void ProcessDeviceIdentityKey(dynamic jObj)
         {

@@ -5,9 +5,7 @@ namespace SennheiserEWDX.Connection
 {
 	public partial class ProcessFeedback
 	{
-		private EWDX Ewdx { get; set; }
 
-		private bool[] _micMute;
 
 		#region Rx3
 		public void ProcessRx3ChannelLevelKey(dynamic jObj)

@@ -5,7 +5,6 @@ namespace SennheiserEWDX.Connection
 {
     public partial class ProcessFeedback
     {
-        private EWDX Ewdx { get; set; }
 
         //AudioRxRfQualityLevel
         public void ProcessRx2RfSignalQualityKey(dynamic jObj) // Mic Receiver 2 Rf Signal Quality

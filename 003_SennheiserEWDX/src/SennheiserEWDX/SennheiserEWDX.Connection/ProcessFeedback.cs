@@ -7,7 +7,7 @@ using Crestron.SimplSharp;
 
 namespace SennheiserEWDX.Connection
 {
-    public class ProcessFeedback
+    public partial class ProcessFeedback
     {
         public void ProcessRx1TransmitterInfoKey(dynamic jObj)
         {

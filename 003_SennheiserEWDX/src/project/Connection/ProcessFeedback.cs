@@ -2,14 +2,12 @@ using System;
 using Crestron.SimplSharp;
 using Crestron.SimplSharpPro;
 using Newtonsoft.Json;
-using SennheiserEWDX.JsonModels;
 using SennheiserEWDX.Commands;
 
 namespace SennheiserEWDX.Connection
 {
 	public partial class ProcessFeedback
 	{
-		private EWDX Ewdx { get; set; }
 		
 // /api/channel/1/signalQualityIndicator => ch = channel, read only, signal quality
 			public void ProcessRx4RfSignalQualityKey(dynamic jObj)

@@ -5,9 +5,7 @@ namespace SennheiserEWDX.Connection
 {
     public partial class ProcessFeedback
     {
-        private bool[] _micMute;
 
-        private EWDX Ewdx { get; set; }
 
         public void ProcessRx2ChannelLevelKey(dynamic jObj)
         {

@@ -6,7 +6,6 @@ namespace SennheiserEWDX.Connection
 {
     public partial class ProcessFeedback
     {
-        private EWDX Ewdx { get; set; }
 
         /// <summary>
         /// RX3 RF Signal Quality

@@ -1,18 +1,15 @@
 using System;
 using System.Linq;
 using Crestron.SimplSharp;
-using SolroRen.Connection;
 
 namespace SennheiserEWDX.Connection
 {
     public partial class ProcessFeedback
     {
 
-        EWDX Ewdx { get; set; }
         /// <summary>
         /// This internal bool will tell us if we are suppressing mic mute feedback
         /// </summary>
-        private bool[] _micMute;
 
         /// <summary>
         /// This method is called from EWDX and will process all the Key action by channel level

@@ -6,9 +6,8 @@ namespace SennheiserEWDX.Connection
 	/// <summary>
 	/// Class to parse feedback from the Sennheiser EWD-X 
 	/// </summary>
-	public class ProcessFeedback
+	public partial class ProcessFeedback
 	{
-		private EWDX Ewdx { get; set; }
 		
 		/// <summary>
 		/// This is an example of how to parse feedback from the Sennheiser EWD-X that is specific to this

@@ -7,9 +7,8 @@ using SolroRen;
 
 namespace SennheiserEWDX.Connection
 {
-    public class ProcessFeedback
+    public partial class ProcessFeedback
     {
-        private EWDX Ewdx { get; set; }
 
         public void ProcessDeviceIdentificationKey(dynamic jObj)
         {   

@@ -6,7 +6,6 @@ namespace SennheiserEWDX.Connection
 {
     public partial class ProcessFeedback
     {
-        EWDX Ewdx { get; set; }
 
         public void ProcessRx3BatteryInfoKey(dynamic jObj)
         {
