@@ -2,6 +2,7 @@
 // A host sets the inputs and parameters with SetValue and hears the outputs through SplusObject.OutputChange.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 using Crestron.SimplSharp;
 
@@ -227,6 +228,27 @@ namespace Crestron.Logos.SplusObjects
         public abstract void LogosSplusInitialize();
 
         public abstract void LogosSimplSharpInitialize();
+
+        /// <summary>The host's map of the module's signals by name, from its NAME__Kind__ constants.</summary>
+        public Dictionary<string, object> SignalsByName()
+        {
+            var map = new Dictionary<string, object>();
+            foreach (FieldInfo field in GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+            {
+                string[] parts = field.Name.Split(new[] { "__" }, StringSplitOptions.None);
+                if (!field.IsLiteral || parts.Length != 3) continue;
+                uint number = (uint)field.GetValue(null);
+                switch (parts[1])
+                {
+                    case "DigitalInput": map[parts[0]] = m_DigitalInputList[number]; break;
+                    case "DigitalOutput": map[parts[0]] = m_DigitalOutputList[number]; break;
+                    case "AnalogSerialInput": map[parts[0]] = m_StringInputList[number]; break;
+                    case "AnalogSerialOutput": map[parts[0]] = m_AnalogOutputList.ContainsKey(number) ? m_AnalogOutputList[number] : m_StringOutputList[number]; break;
+                    case "Parameter": map[parts[0]] = m_ParameterList[number]; break;
+                }
+            }
+            return map;
+        }
 
         internal void RaiseOutputChange(SplusSignal signal) { OutputChange?.Invoke(signal); }
 

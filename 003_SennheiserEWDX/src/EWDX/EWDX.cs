@@ -511,7 +511,7 @@ namespace SennheiserEWDX
             }
 
             // Comma delimit the subscriptions and add brackets.
-            string joinedList = String.Join(",", _subscriptionList);
+            string joinedList = String.Join(",", _subscriptionList.Select(FormatListItem).Distinct());
             joinedList = "[" + joinedList + "]";
 
             if (Debug)

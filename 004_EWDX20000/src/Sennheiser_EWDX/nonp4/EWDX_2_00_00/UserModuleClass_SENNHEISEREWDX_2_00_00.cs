@@ -341,6 +341,8 @@ namespace UserModule_SENNHEISEREWDX_2_00_00
             try { g_criticalSection.Enter(); EWDXSENNHEISER .UpdateRx4TransmitterBatterInfo  += SENNHEISER_RX4_TXBATINFO; } finally { g_criticalSection.Leave(); }
             __context__.SourceCodeLine = 300;
             try { g_criticalSection.Enter(); EWDXSENNHEISER .UpdateRx4TransmitterInfo  += SENNHEISER_RX4_TXINFO; } finally { g_criticalSection.Leave(); }
+            __context__.SourceCodeLine = 301;
+            try { g_criticalSection.Enter(); EWDXSENNHEISER .UpdatePassthrough  += SENNHEISER_PASSTHROUGH_INFO; } finally { g_criticalSection.Leave(); }
             __context__.SourceCodeLine = 302;
             EWDXSENNHEISER . Initialize ( IPADDRESS  .ToString(), APIPASSWORD  .ToString()) ; 
             
