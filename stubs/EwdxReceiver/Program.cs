@@ -71,7 +71,7 @@ namespace EwdxReceiver
                 }
                 if (request.Method == "GET" && path == SubscriptionsPath)
                 {
-                    await Stream(context, sessions);
+                    await Stream(context, sessions, app.Lifetime.ApplicationStopping);
                     return;
                 }
 
@@ -88,7 +88,7 @@ namespace EwdxReceiver
             return app;
         }
 
-        private static async Task Stream(HttpContext context, ConcurrentDictionary<string, Session> sessions)
+        private static async Task Stream(HttpContext context, ConcurrentDictionary<string, Session> sessions, CancellationToken stopping)
         {
             string uuid = Guid.NewGuid().ToString();
             var session = new Session();
@@ -98,7 +98,8 @@ namespace EwdxReceiver
             context.Response.ContentType = "text/event-stream";
             try
             {
-                await foreach (string data in session.Events.Reader.ReadAllAsync(context.RequestAborted))
+                using var ended = CancellationTokenSource.CreateLinkedTokenSource(context.RequestAborted, stopping);
+                await foreach (string data in session.Events.Reader.ReadAllAsync(ended.Token))
                 {
                     await context.Response.WriteAsync("data: " + data + "\n\n");
                     await context.Response.Body.FlushAsync();
