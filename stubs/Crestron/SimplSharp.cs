@@ -23,6 +23,16 @@ namespace Crestron.SimplSharp
         }
     }
 
+    public class IPAddress : System.Net.IPAddress
+    {
+        public IPAddress(byte[] address) : base(address) { }
+
+        public static new IPAddress Parse(string ipString)
+        {
+            return new IPAddress(System.Net.IPAddress.Parse(ipString).GetAddressBytes());
+        }
+    }
+
     public static class CrestronEnvironment
     {
         public static void Sleep(int milliseconds)

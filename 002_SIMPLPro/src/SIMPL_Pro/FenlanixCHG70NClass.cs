@@ -187,7 +187,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (sJSON["osc"]["error"][0]["device"]["identity"]["product"] != null)
+                            else if (sJSON["osc"]["error"][0]["device"]["identity"]?["product"] != null)
                             {
                                 if ((int)sJSON["osc"]["error"][0]["device"]["identity"]["product"][0] == 310)
                                 {
@@ -205,7 +205,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (sJSON["osc"]["error"][0]["device"]["identity"]["version"] != null)
+                            else if (sJSON["osc"]["error"][0]["device"]["identity"]?["version"] != null)
                             {
                                 if ((int)sJSON["osc"]["error"][0]["device"]["identity"]["version"][0] == 310)
                                 {
@@ -223,7 +223,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (sJSON["osc"]["error"][0]["device"]["identity"]["serial"] != null)
+                            else if (sJSON["osc"]["error"][0]["device"]["identity"]?["serial"] != null)
                             {
                                 if ((int)sJSON["osc"]["error"][0]["device"]["identity"]["serial"][0] == 310)
                                 {
@@ -522,6 +522,7 @@ namespace WelnoVan
 
         public void ReSyncVaules()
         {
+            gnPollDataCycle = 0;
             if (tPollDevice == null)
             {
                 tPollDevice = new CTimer(PollData, null, 1000, 1000);
