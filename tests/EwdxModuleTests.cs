@@ -46,12 +46,17 @@ public class EwdxModuleTests
 
         public void Set(string input, string text) { ((StringInput)_signals[input]).SetValue(text); }
 
-        /// <summary>Waits, ten seconds at most, until the output holds what is expected.</summary>
-        public void Expect(string output, Func<string, bool> expected)
+        /// <summary>Waits, ten seconds at most, until the condition holds.</summary>
+        public static void WaitUntil(Func<bool> condition)
         {
             var clock = Stopwatch.StartNew();
-            while (!expected(this[output]) && clock.Elapsed < TimeSpan.FromSeconds(10))
+            while (!condition() && clock.Elapsed < TimeSpan.FromSeconds(10))
                 Thread.Sleep(20);
+        }
+
+        public void Expect(string output, Func<string, bool> expected)
+        {
+            WaitUntil(() => expected(this[output]));
             Assert.True(expected(this[output]), output + " = " + this[output]);
         }
 
@@ -81,9 +86,7 @@ public class EwdxModuleTests
         {
             foreach (string output in new[] { "RX1_FREQUENCY = ", "RX2_FREQUENCY = ", "RX1_TX_BATTERY_TYPE = " })
             {
-                var clock = Stopwatch.StartNew();
-                while (!Changes.Any(c => c.StartsWith(output)) && clock.Elapsed < TimeSpan.FromSeconds(10))
-                    Thread.Sleep(20);
+                WaitUntil(() => Changes.Any(c => c.StartsWith(output)));
                 Assert.Contains(Changes, c => c.StartsWith(output));
             }
             Thread.Sleep(200);
@@ -267,9 +270,7 @@ public class EwdxModuleTests
     public void WrongPasswordNeverLogsIn()
     {
         using var module = new Module("wrong");
-        var clock = Stopwatch.StartNew();
-        while (!module.Changes.Contains("ISCOMMUNICATING = 0") && clock.Elapsed < TimeSpan.FromSeconds(10))
-            Thread.Sleep(20);
+        Module.WaitUntil(() => module.Changes.Contains("ISCOMMUNICATING = 0"));
         Assert.Equal("0", module["ISCOMMUNICATING"]);
         Assert.Equal("", module["DEVICE_NAME"]);
     }
