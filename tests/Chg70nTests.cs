@@ -72,6 +72,9 @@ public class Chg70nTests
         Assert.Equal(new short[] { 2, 1 }, module.gnBaysDeviceType);
         Assert.Equal(new short[] { 1, 1 }, module.gnBaysActive);
         Assert.Equal(1, module.nCommunicating);
+
+        module.ProcessFeedback("{\"bays\":{\"device_type\":[\"EW-DX SKM\",\"\"]}}");
+        Assert.Equal(new short[] { 1, 0 }, module.gnBaysActive);
     }
 
     [Fact]

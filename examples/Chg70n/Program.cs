@@ -31,8 +31,8 @@ while ((line = Console.ReadLine()) != null)
     string[] words = line.Trim().Split(' ', 2);
     switch (words[0])
     {
-        case "identify": charger.SetBayToIdentify(short.Parse(words[1])); break;
-        case "passthru": charger.PassThru(words[1]); break;
+        case "identify" when words.Length > 1 && short.TryParse(words[1], out short bay) && (bay == 1 || bay == 2): charger.SetBayToIdentify(bay); break;
+        case "passthru" when words.Length > 1: charger.PassThru(words[1]); break;
         case "resync": charger.ReSyncVaules(); break;
         case "subscribe": charger.Subscribe(); break;
         case "unsubscribe": charger.Unsubscribe(); break;

@@ -352,7 +352,7 @@ namespace WelnoVan
                                 }
                             }
                         }
-                        else if (sJSON["osc"]["error"][0]["osc"]["state"]["subscribe"] != null)
+                        else if (sJSON["osc"]["error"][0]["osc"]?["state"]?["subscribe"] != null)
                         {
                             if ((int)sJSON["osc"]["error"][0]["osc"]["state"]["subscribe"][0] > 0 && sJSON["osc"]["error"][0]["osc"]["state"]["subscribe"][1] != null)
                             {
@@ -606,7 +606,7 @@ namespace WelnoVan
                 case "BA70":
                     return 3;
                 default:
-                    return 0;
+                    return 6;
             }
         }
 
