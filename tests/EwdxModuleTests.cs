@@ -8,6 +8,11 @@ using System.Text;
 using System.Threading;
 using Crestron.Logos.SplusObjects;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting.Server;
+using Microsoft.Extensions.DependencyInjection;
+using Newtonsoft.Json;
+using SennheiserEWDX;
+using SennheiserEWDX.Connection;
 using UserModule_SENNHEISEREWDX_2_00_00;
 using Xunit;
 
@@ -143,6 +148,23 @@ public class EwdxModuleTests
         module.Put("/api/channel/1", "{\"mute\":true}");
         module.Expect("RX2_MUTE_STATE", "1");
         module.Expect("RX2_AUDIO_LEVELDB", Analog(-138));
+    }
+
+    [Fact]
+    public void ChannelSubscriptionsTheReceiverRefusesLeaveTheProgramRunning()
+    {
+        WebApplication receiver = EwdxReceiver.Receiver.Start("secret");
+        var ewdx = new EWDX();
+        ewdx.Initialize("127.0.0.1", "secret");
+        Module.WaitUntil(() => ewdx.Communicating == 1 && ewdx.DeviceChannels == 2);
+        Thread.Sleep(500);
+
+        // New connections are refused; the open event stream, and so the session, stays.
+        receiver.Services.GetRequiredService<IServer>().StopAsync(new CancellationTokenSource(2000).Token);
+        new ProcessFeedback(ewdx).ProcessData(JsonConvert.DeserializeObject("{\"/api/device/identity\":{\"product\":\"EW-DX EM 4\"}}"));
+        Thread.Sleep(1000);
+        Assert.Equal(4, ewdx.DeviceChannels);
+        receiver.StopAsync().Wait();
     }
 
     [Fact]

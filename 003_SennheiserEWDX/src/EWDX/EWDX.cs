@@ -569,23 +569,37 @@ namespace SennheiserEWDX
         /// </summary>
         internal async void AddRx1BaseSubscriptions()
         {
-            await SennSse.AddSubscriptions("/api/channel/0");
-            await SennSse.AddSubscriptions("/api/channel/0/identify");
-            await SennSse.AddSubscriptions("/api/rf/channels/0");
-
-            if (_rxAudioTracking[0])
-                await SennSse.AddSubscriptions("/api/channel/0/level");
-
-            if (_rxRfTracking[0])
+            try
             {
-                await SennSse.AddSubscriptions("/api/channel/0/signalQualityIndicator");
+                await SennSse.AddSubscriptions("/api/channel/0");
+                await SennSse.AddSubscriptions("/api/channel/0/identify");
+                await SennSse.AddSubscriptions("/api/rf/channels/0");
+
+                if (_rxAudioTracking[0])
+                    await SennSse.AddSubscriptions("/api/channel/0/level");
+
+                if (_rxRfTracking[0])
+                {
+                    await SennSse.AddSubscriptions("/api/channel/0/signalQualityIndicator");
+                }
+            }
+            catch (Exception e)
+            {
+                CrestronConsole.PrintLine("AddRx1BaseSubscriptions e.message: {0}\n", e.Message);
             }
         }
 
         internal async void AddRx1TransmitterSubscriptions()
         {
-            await SennSse.AddSubscriptions("/api/transmitters/0");
-            await SennSse.AddSubscriptions("/api/transmitters/0/battery");
+            try
+            {
+                await SennSse.AddSubscriptions("/api/transmitters/0");
+                await SennSse.AddSubscriptions("/api/transmitters/0/battery");
+            }
+            catch (Exception e)
+            {
+                CrestronConsole.PrintLine("AddRx1TransmitterSubscriptions e.message: {0}\n", e.Message);
+            }
         }
 
         /// <summary>
@@ -594,13 +608,20 @@ namespace SennheiserEWDX
         /// </summary>
         internal async void RemoveRx1TransmitterSubscriptions()
         {
-            if (_subscriptionList.Contains("/api/transmitters/0"))
+            try
             {
-                await SennSse.RemoveSubscriptions("/api/transmitters/0");
+                if (_subscriptionList.Contains("/api/transmitters/0"))
+                {
+                    await SennSse.RemoveSubscriptions("/api/transmitters/0");
+                }
+                if (_subscriptionList.Contains("/api/transmitters/0/battery"))
+                {
+                    await SennSse.RemoveSubscriptions("/api/transmitters/0/battery");
+                }
             }
-            if (_subscriptionList.Contains("/api/transmitters/0/battery"))
+            catch (Exception e)
             {
-                await SennSse.RemoveSubscriptions("/api/transmitters/0/battery");
+                CrestronConsole.PrintLine("RemoveRx1TransmitterSubscriptions e.message: {0}\n", e.Message);
             }
 
 
@@ -621,23 +642,37 @@ namespace SennheiserEWDX
 
         internal async void AddRx2BaseSubscriptions()
         {
-            await SennSse.AddSubscriptions("/api/channel/1");
-            await SennSse.AddSubscriptions("/api/channel/1/identify");
-            await SennSse.AddSubscriptions("/api/rf/channels/1");
-
-            if (_rxAudioTracking[1])
-                await SennSse.AddSubscriptions("/api/channel/1/level");
-
-            if (_rxRfTracking[1])
+            try
             {
-                await SennSse.AddSubscriptions("/api/channel/1/signalQualityIndicator");
+                await SennSse.AddSubscriptions("/api/channel/1");
+                await SennSse.AddSubscriptions("/api/channel/1/identify");
+                await SennSse.AddSubscriptions("/api/rf/channels/1");
+
+                if (_rxAudioTracking[1])
+                    await SennSse.AddSubscriptions("/api/channel/1/level");
+
+                if (_rxRfTracking[1])
+                {
+                    await SennSse.AddSubscriptions("/api/channel/1/signalQualityIndicator");
+                }
+            }
+            catch (Exception e)
+            {
+                CrestronConsole.PrintLine("AddRx2BaseSubscriptions e.message: {0}\n", e.Message);
             }
         }
 
         internal async void AddRx2TransmitterSubscriptions()
         {
-            await SennSse.AddSubscriptions("/api/transmitters/1");
-            await SennSse.AddSubscriptions("/api/transmitters/1/battery");
+            try
+            {
+                await SennSse.AddSubscriptions("/api/transmitters/1");
+                await SennSse.AddSubscriptions("/api/transmitters/1/battery");
+            }
+            catch (Exception e)
+            {
+                CrestronConsole.PrintLine("AddRx2TransmitterSubscriptions e.message: {0}\n", e.Message);
+            }
         }
 
         /// <summary>
@@ -646,13 +681,20 @@ namespace SennheiserEWDX
         /// </summary>
         internal async void RemoveRx2TransmitterSubscriptions()
         {
-            if (_subscriptionList.Contains("/api/transmitters/1"))
+            try
             {
-                await SennSse.RemoveSubscriptions("/api/transmitters/1");
+                if (_subscriptionList.Contains("/api/transmitters/1"))
+                {
+                    await SennSse.RemoveSubscriptions("/api/transmitters/1");
+                }
+                if (_subscriptionList.Contains("/api/transmitters/1/battery"))
+                {
+                    await SennSse.RemoveSubscriptions("/api/transmitters/1/battery");
+                }
             }
-            if (_subscriptionList.Contains("/api/transmitters/1/battery"))
+            catch (Exception e)
             {
-                await SennSse.RemoveSubscriptions("/api/transmitters/1/battery");
+                CrestronConsole.PrintLine("RemoveRx2TransmitterSubscriptions e.message: {0}\n", e.Message);
             }
 
             // Reset Values.
@@ -671,23 +713,37 @@ namespace SennheiserEWDX
 
         internal async void AddRx3BaseSubscriptions()
         {
-            await SennSse.AddSubscriptions("/api/channel/2");
-            await SennSse.AddSubscriptions("/api/channel/2/identify");
-            await SennSse.AddSubscriptions("/api/rf/channels/2");
-
-            if (_rxAudioTracking[2])
-                await SennSse.AddSubscriptions("/api/channel/2/level");
-
-            if (_rxRfTracking[2])
+            try
             {
-                await SennSse.AddSubscriptions("/api/channel/2/signalQualityIndicator");
+                await SennSse.AddSubscriptions("/api/channel/2");
+                await SennSse.AddSubscriptions("/api/channel/2/identify");
+                await SennSse.AddSubscriptions("/api/rf/channels/2");
+
+                if (_rxAudioTracking[2])
+                    await SennSse.AddSubscriptions("/api/channel/2/level");
+
+                if (_rxRfTracking[2])
+                {
+                    await SennSse.AddSubscriptions("/api/channel/2/signalQualityIndicator");
+                }
+            }
+            catch (Exception e)
+            {
+                CrestronConsole.PrintLine("AddRx3BaseSubscriptions e.message: {0}\n", e.Message);
             }
         }
 
         internal async void AddRx3TransmitterSubscriptions()
         {
-            await SennSse.AddSubscriptions("/api/transmitters/2");
-            await SennSse.AddSubscriptions("/api/transmitters/2/battery");
+            try
+            {
+                await SennSse.AddSubscriptions("/api/transmitters/2");
+                await SennSse.AddSubscriptions("/api/transmitters/2/battery");
+            }
+            catch (Exception e)
+            {
+                CrestronConsole.PrintLine("AddRx3TransmitterSubscriptions e.message: {0}\n", e.Message);
+            }
         }
 
         /// <summary>
@@ -696,13 +752,20 @@ namespace SennheiserEWDX
         /// </summary>
         internal async void RemoveRx3TransmitterSubscriptions()
         {
-            if (_subscriptionList.Contains("/api/transmitters/2"))
+            try
             {
-                await SennSse.RemoveSubscriptions("/api/transmitters/2");
+                if (_subscriptionList.Contains("/api/transmitters/2"))
+                {
+                    await SennSse.RemoveSubscriptions("/api/transmitters/2");
+                }
+                if (_subscriptionList.Contains("/api/transmitters/2/battery"))
+                {
+                    await SennSse.RemoveSubscriptions("/api/transmitters/2/battery");
+                }
             }
-            if (_subscriptionList.Contains("/api/transmitters/2/battery"))
+            catch (Exception e)
             {
-                await SennSse.RemoveSubscriptions("/api/transmitters/2/battery");
+                CrestronConsole.PrintLine("RemoveRx3TransmitterSubscriptions e.message: {0}\n", e.Message);
             }
 
             // Reset Values.
@@ -721,23 +784,37 @@ namespace SennheiserEWDX
 
         internal async void AddRx4BaseSubscriptions()
         {
-            await SennSse.AddSubscriptions("/api/channel/3");
-            await SennSse.AddSubscriptions("/api/channel/3/identify");
-            await SennSse.AddSubscriptions("/api/rf/channels/3");
-
-            if (_rxAudioTracking[3])
-                await SennSse.AddSubscriptions("/api/channel/3/level");
-
-            if (_rxRfTracking[3])
+            try
             {
-                await SennSse.AddSubscriptions("/api/channel/3/signalQualityIndicator");
+                await SennSse.AddSubscriptions("/api/channel/3");
+                await SennSse.AddSubscriptions("/api/channel/3/identify");
+                await SennSse.AddSubscriptions("/api/rf/channels/3");
+
+                if (_rxAudioTracking[3])
+                    await SennSse.AddSubscriptions("/api/channel/3/level");
+
+                if (_rxRfTracking[3])
+                {
+                    await SennSse.AddSubscriptions("/api/channel/3/signalQualityIndicator");
+                }
+            }
+            catch (Exception e)
+            {
+                CrestronConsole.PrintLine("AddRx4BaseSubscriptions e.message: {0}\n", e.Message);
             }
         }
 
         internal async void AddRx4TransmitterSubscriptions()
         {
-            await SennSse.AddSubscriptions("/api/transmitters/3");
-            await SennSse.AddSubscriptions("/api/transmitters/3/battery");
+            try
+            {
+                await SennSse.AddSubscriptions("/api/transmitters/3");
+                await SennSse.AddSubscriptions("/api/transmitters/3/battery");
+            }
+            catch (Exception e)
+            {
+                CrestronConsole.PrintLine("AddRx4TransmitterSubscriptions e.message: {0}\n", e.Message);
+            }
         }
 
         /// <summary>
@@ -746,13 +823,20 @@ namespace SennheiserEWDX
         /// </summary>
         internal async void RemoveRx4TransmitterSubscriptions()
         {
-            if (_subscriptionList.Contains("/api/transmitters/3"))
+            try
             {
-                await SennSse.RemoveSubscriptions("/api/transmitters/3");
+                if (_subscriptionList.Contains("/api/transmitters/3"))
+                {
+                    await SennSse.RemoveSubscriptions("/api/transmitters/3");
+                }
+                if (_subscriptionList.Contains("/api/transmitters/3/battery"))
+                {
+                    await SennSse.RemoveSubscriptions("/api/transmitters/3/battery");
+                }
             }
-            if (_subscriptionList.Contains("/api/transmitters/3/battery"))
+            catch (Exception e)
             {
-                await SennSse.RemoveSubscriptions("/api/transmitters/3/battery");
+                CrestronConsole.PrintLine("RemoveRx4TransmitterSubscriptions e.message: {0}\n", e.Message);
             }
 
             // Reset Values.
@@ -804,22 +888,50 @@ namespace SennheiserEWDX
 
         public async void AddSubscriptions(string command)
         {
-            await SennSse.AddSubscriptions(command);
+            try
+            {
+                await SennSse.AddSubscriptions(command);
+            }
+            catch (Exception e)
+            {
+                CrestronConsole.PrintLine("AddSubscriptions e.message: {0}\n", e.Message);
+            }
         }
 
         public async void RemoveSubscriptions(string command)
         {
-            await SennSse.RemoveSubscriptions(command);
+            try
+            {
+                await SennSse.RemoveSubscriptions(command);
+            }
+            catch (Exception e)
+            {
+                CrestronConsole.PrintLine("RemoveSubscriptions e.message: {0}\n", e.Message);
+            }
         }
 
         public async void ChangeSubscriptions(string subscriptionList)
         {
-            await SennSse.UpdateSubscriptions(subscriptionList);
+            try
+            {
+                await SennSse.UpdateSubscriptions(subscriptionList);
+            }
+            catch (Exception e)
+            {
+                CrestronConsole.PrintLine("ChangeSubscriptions e.message: {0}\n", e.Message);
+            }
         }
 
         public async void StopSubscriptions()
         {
-            await SennSse.StopSubscriptions();
+            try
+            {
+                await SennSse.StopSubscriptions();
+            }
+            catch (Exception e)
+            {
+                CrestronConsole.PrintLine("StopSubscriptions e.message: {0}\n", e.Message);
+            }
         }
 
         #endregion
