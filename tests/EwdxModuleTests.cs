@@ -27,16 +27,16 @@ public class EwdxModuleTests
 
         private readonly bool _loggingIn;
 
-        public Module(string password = "secret")
+        public Module(string password = "secret", string address = "127.0.0.1")
         {
-            _loggingIn = password == "secret";
+            _loggingIn = password == "secret" && address == "127.0.0.1";
             var module = new UserModuleClass_SENNHEISEREWDX_2_00_00("EWDX", "1", CrestronStringEncoding.eEncodingASCII);
             module.LogosSplusInitialize();
             module.LogosSimplSharpInitialize();
             _signals = module.SignalsByName();
             Dictionary<object, string> names = _signals.ToDictionary(s => s.Value, s => s.Key);
             module.OutputChange += signal => Changes.Enqueue(names[signal] + " = " + signal);
-            ((StringParameter)_signals["IPADDRESS"]).SetValue("127.0.0.1");
+            ((StringParameter)_signals["IPADDRESS"]).SetValue(address);
             ((StringParameter)_signals["APIPASSWORD"]).SetValue(password);
             module.FunctionMain(null);
         }
@@ -294,6 +294,15 @@ public class EwdxModuleTests
         using var module = new Module("wrong");
         Module.WaitUntil(() => module.Changes.Contains("ISCOMMUNICATING = 0"));
         Assert.Equal("0", module["ISCOMMUNICATING"]);
+        Assert.Equal("", module["DEVICE_NAME"]);
+    }
+
+    [Fact]
+    public void ReceiverWhoseCertificateIsNotForTheAddressCalledIsRefused()
+    {
+        using var module = new Module(address: "localhost");
+        Module.WaitUntil(() => module.Changes.Contains("ISCOMMUNICATING = 0"));
+        Assert.DoesNotContain("ISCOMMUNICATING = 1", module.Changes);
         Assert.Equal("", module["DEVICE_NAME"]);
     }
 

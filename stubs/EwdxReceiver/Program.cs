@@ -52,10 +52,17 @@ namespace EwdxReceiver
             var sessions = new ConcurrentDictionary<string, Session>();
             string expected = "Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("api:" + password));
 
+            X509Certificate2 certificate = SelfSigned(address);
             WebApplicationBuilder builder = WebApplication.CreateSlimBuilder();
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
-            builder.WebHost.ConfigureKestrel(o => o.Listen(IPAddress.Parse(address), port, l => l.UseHttps(SelfSigned())));
+            builder.WebHost.ConfigureKestrel(o => o.Listen(IPAddress.Parse(address), port, l => l.UseHttps(certificate)));
             WebApplication app = builder.Build();
+
+            // The processor trusts the receiver's certificate, as an installer adds it to the processor's root store:
+            // here the current user's, while the stand-in runs.
+            X509Certificate2 trusted = X509CertificateLoader.LoadCertificate(certificate.RawData);
+            Roots(store => store.Add(trusted));
+            app.Lifetime.ApplicationStopped.Register(() => Roots(store => store.Remove(trusted)));
 
             app.Run(async context =>
             {
@@ -177,10 +184,21 @@ namespace EwdxReceiver
             }
         }
 
-        private static X509Certificate2 SelfSigned()
+        private static void Roots(Action<X509Store> change)
+        {
+            using var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadWrite);
+            change(store);
+        }
+
+        /// <summary>A certificate for the address the receiver listens on.</summary>
+        private static X509Certificate2 SelfSigned(string address)
         {
             using RSA key = RSA.Create(2048);
             var request = new CertificateRequest("CN=EW-DX stand-in", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+            var names = new SubjectAlternativeNameBuilder();
+            names.AddIpAddress(IPAddress.Parse(address));
+            request.CertificateExtensions.Add(names.Build());
             using X509Certificate2 certificate = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(1));
             return X509CertificateLoader.LoadPkcs12(certificate.Export(X509ContentType.Pfx), null);
         }

@@ -7,6 +7,7 @@ using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
+using System.Net.Security;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -67,7 +68,7 @@ namespace SolroRen {
         public async Task StartSubscriptions() {
             HttpClientHandler handler = new HttpClientHandler {
                 ClientCertificateOptions = ClientCertificateOption.Manual,
-                ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => true
+                ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => policyErrors == SslPolicyErrors.None
             };
 
             using(HttpClient client = new HttpClient(handler)) {
@@ -81,6 +82,7 @@ namespace SolroRen {
 
                 try {
                     using(HttpResponseMessage response = await client.SendAsync(request, HttpCompletionOption.ResponseHeadersRead)) {
+                        response.EnsureSuccessStatusCode();
                         _connectionEvent.UpdateConnectionState(true);
 
                         using(Stream stream = await response.Content.ReadAsStreamAsync()) {
@@ -135,6 +137,9 @@ namespace SolroRen {
                     _connectionEvent.UpdateConnectionState(false);
                     _messageEvent.UpdateMessage("[StartSubscriptions]: ioEx: " + ioEx.Message);
                 } catch(Exception ex) {
+                    _sessionUuid = null;
+                    _loggedInEvent.UpdateLoggedInState(false);
+                    _connectionEvent.UpdateConnectionState(false);
                     _messageEvent.UpdateMessage("[StartSubscriptions]: ex: " + ex.Message);
                 }
             }
@@ -146,7 +151,7 @@ namespace SolroRen {
             if(_sessionUuid != null) {
                 HttpClientHandler handler = new HttpClientHandler {
                     ClientCertificateOptions = ClientCertificateOption.Manual,
-                    ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => true
+                    ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => policyErrors == SslPolicyErrors.None
                 };
 
                 using(HttpClient client = new HttpClient(handler)) {
@@ -177,7 +182,7 @@ namespace SolroRen {
             if(_sessionUuid != null) {
                 HttpClientHandler handler = new HttpClientHandler {
                     ClientCertificateOptions = ClientCertificateOption.Manual,
-                    ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => true
+                    ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => policyErrors == SslPolicyErrors.None
                 };
 
                 using(HttpClient client = new HttpClient(handler)) {
@@ -206,7 +211,7 @@ namespace SolroRen {
             if(_sessionUuid != null) {
                 HttpClientHandler handler = new HttpClientHandler {
                     ClientCertificateOptions = ClientCertificateOption.Manual,
-                    ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => true
+                    ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => policyErrors == SslPolicyErrors.None
                 };
 
                 using(HttpClient client = new HttpClient(handler)) {
@@ -229,7 +234,7 @@ namespace SolroRen {
             if(_sessionUuid != null) {
                 HttpClientHandler handler = new HttpClientHandler {
                     ClientCertificateOptions = ClientCertificateOption.Manual,
-                    ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => true
+                    ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => policyErrors == SslPolicyErrors.None
                 };
 
                 using(HttpClient client = new HttpClient(handler)) {
@@ -263,7 +268,7 @@ namespace SolroRen {
             if(_sessionUuid != null) {
                 HttpClientHandler handler = new HttpClientHandler {
                     ClientCertificateOptions = ClientCertificateOption.Manual,
-                    ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => true
+                    ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => policyErrors == SslPolicyErrors.None
                 };
 
                 using(HttpClient client = new HttpClient(handler)) {
@@ -284,7 +289,7 @@ namespace SolroRen {
             if(_sessionUuid != null) {
                 HttpClientHandler handler = new HttpClientHandler {
                     ClientCertificateOptions = ClientCertificateOption.Manual,
-                    ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => true
+                    ServerCertificateCustomValidationCallback = (httpRequestMessage, cert, cetChain, policyErrors) => policyErrors == SslPolicyErrors.None
                 };
 
                 using(HttpClient client = new HttpClient(handler)) {
