@@ -160,7 +160,7 @@ public class EwdxModuleTests
         Thread.Sleep(500);
 
         // New connections are refused; the open event stream, and so the session, stays.
-        receiver.Services.GetRequiredService<IServer>().StopAsync(new CancellationTokenSource(2000).Token);
+        _ = receiver.Services.GetRequiredService<IServer>().StopAsync(new CancellationTokenSource(2000).Token);
         new ProcessFeedback(ewdx).ProcessData(JsonConvert.DeserializeObject("{\"/api/device/identity\":{\"product\":\"EW-DX EM 4\"}}"));
         Thread.Sleep(1000);
         Assert.Equal(4, ewdx.DeviceChannels);
